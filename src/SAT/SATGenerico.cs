@@ -242,8 +242,7 @@ namespace Ativação_SAT.SAT
 
         public override string ConfigurarInterfaceDeRede(int numeroSessao, string codigoDeAtivacao, string dadosConfiguracao)
         {
-            // The export looked up is "ConfigurarInterfaceDeRedeMFE", not the method's own name.
-            IntPtr functionAddr = GetProcAddress(SAT, "ConfigurarInterfaceDeRedeMFE");
+            IntPtr functionAddr = GetProcAddress(SAT, "ConfigurarInterfaceDeRede");
 
             if (functionAddr == System.IntPtr.Zero)
                 return FuncDontExistMSG;

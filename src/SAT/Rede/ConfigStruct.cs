@@ -351,13 +351,12 @@ namespace Ativação_SAT.SAT.Rede
                         new XElement("proxy_ip", proxy.ip),
                         new XElement("proxy_porta", proxy.porta)
                         );
-                    // Type 2 adds user and password under the same element names as address and
-                    // port, giving duplicate proxy_ip and proxy_porta elements.
+                    // Type 2 also adds the proxy's user and password.
                     if (proxy.Tipo == 2)
                     {
                         xdoc.Element("config").Add(
-                            new XElement("proxy_ip", proxy.Usuario),
-                            new XElement("proxy_porta", proxy.Senha)
+                            new XElement("proxy_user", proxy.Usuario),
+                            new XElement("proxy_senha", proxy.Senha)
                             );
                     }
                 }
