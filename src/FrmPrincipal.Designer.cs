@@ -266,7 +266,7 @@ namespace Ativação_SAT
             this.tabAssociar.Location = new System.Drawing.Point(4, 22);
             this.tabAssociar.Name = "tabAssociar";
             this.tabAssociar.Size = new System.Drawing.Size(512, 684);
-            this.tabAssociar.Text = "Associar assinatura";
+            this.tabAssociar.Text = "Associar";
             // 
             // tabRede
             // 
@@ -309,7 +309,7 @@ namespace Ativação_SAT
             this.tabRede.Location = new System.Drawing.Point(4, 22);
             this.tabRede.Name = "tabRede";
             this.tabRede.Size = new System.Drawing.Size(512, 684);
-            this.tabRede.Text = "Configurar rede";
+            this.tabRede.Text = "Rede";
             // 
             // tabFerramentas
             // 
@@ -854,7 +854,7 @@ namespace Ativação_SAT
             this.lblTesteInfo.AutoSize = true;
             this.lblTesteInfo.Location = new System.Drawing.Point(15, 20);
             this.lblTesteInfo.Name = "lblTesteInfo";
-            this.lblTesteInfo.Text = "Assinatura e CNPJs: os da aba Associar assinatura.";
+            this.lblTesteInfo.Text = "Assinatura e CNPJs: os da aba Associar.";
             // 
             // lblIE
             // 

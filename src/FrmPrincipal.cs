@@ -139,22 +139,18 @@ namespace Ativação_SAT
 
         private void btnEnviarCertificado_Click(object sender, EventArgs e)
         {
-            Tratar(() =>
-            {
-                string codAt = txtCodAtivacao.Text, certificado = txtCertificado.Text;
-                Executar(() => new CERT_ICP_BRASIL().ComunicarCertificadoICPBRASIL(codAt, certificado));
-            });
+            Tratar(() => Executar(() => new CERT_ICP_BRASIL().ComunicarCertificadoICPBRASIL(txtCodAtivacao.Text, txtCertificado.Text)));
         }
 
         private void btnAssociar_Click(object sender, EventArgs e)
         {
             Tratar(() =>
             {
-                string codAt = txtCodAtivacao.Text, sign = txtAssinatura.Text.Trim();
+                string sign = txtAssinatura.Text.Trim();
                 string cnpjs = CNPJ(txtCNPJSW) + CNPJ(txtCNPJContrib);
                 Associar associar = new Associar();
                 associar.Valida_ACSign(sign);
-                Executar(() => associar.AssociarAssinatura(codAt, cnpjs, sign));
+                Executar(() => associar.AssociarAssinatura(txtCodAtivacao.Text, cnpjs, sign));
             });
         }
 
@@ -207,8 +203,7 @@ namespace Ativação_SAT
                 cfg.proxy_senha = txtProxySenha.Text;
                 Config_Rede rede = new Config_Rede();
                 string xml = rede.encryptXML(cfg);
-                string codAt = txtCodAtivacao.Text;
-                Executar(() => rede.ConfigurarInterfaceDeRede(codAt, xml));
+                Executar(() => rede.ConfigurarInterfaceDeRede(txtCodAtivacao.Text, xml));
             });
         }
 
@@ -248,44 +243,30 @@ namespace Ativação_SAT
             Tratar(() =>
             {
                 Status status = new Status();
-                string codAt = txtCodAtivacao.Text;
-                Executar(() => status.ConsultarStatusOperacional(codAt), resposta => string.Concat(status.printStatusSAT(resposta)));
+                Executar(() => status.ConsultarStatusOperacional(txtCodAtivacao.Text), resposta => string.Concat(status.printStatusSAT(resposta)));
             });
         }
 
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
-            Tratar(() =>
-            {
-                string codAt = txtCodAtivacao.Text;
-                Executar(() => new Atualizar().AtualizarSoftwareSAT(codAt));
-            });
+            Tratar(() => Executar(() => new Atualizar().AtualizarSoftwareSAT(txtCodAtivacao.Text)));
         }
 
         private void btnBloquear_Click(object sender, EventArgs e)
         {
-            Tratar(() =>
-            {
-                string codAt = txtCodAtivacao.Text;
-                Executar(() => new Bloquear().BloquearSAT(codAt));
-            });
+            Tratar(() => Executar(() => new Bloquear().BloquearSAT(txtCodAtivacao.Text)));
         }
 
         private void btnDesbloquear_Click(object sender, EventArgs e)
         {
-            Tratar(() =>
-            {
-                string codAt = txtCodAtivacao.Text;
-                Executar(() => new Desbloquear().DesbloquearSAT(codAt));
-            });
+            Tratar(() => Executar(() => new Desbloquear().DesbloquearSAT(txtCodAtivacao.Text)));
         }
 
         private void btnExtrairLogs_Click(object sender, EventArgs e)
         {
             Tratar(() =>
             {
-                string codAt = txtCodAtivacao.Text;
-                string resposta = Executar(() => new ExtrairLog().ExtrairLogs(codAt), r => "\n\n" + SAT_Utils.getMessageSAT64(5, r));
+                string resposta = Executar(() => new ExtrairLog().ExtrairLogs(txtCodAtivacao.Text), r => "\n\n" + SAT_Utils.getMessageSAT64(5, r));
                 SAT_Utils.Grava_arq(SAT_Utils.getMessageSAT64(5, resposta), "LogSAT_");
             });
         }
@@ -294,10 +275,10 @@ namespace Ativação_SAT
         {
             Tratar(() =>
             {
-                string codAt = txtCodAtivacao.Text, novo = txtNovoCod.Text, conf = txtConfNovoCod.Text;
+                string novo = txtNovoCod.Text, conf = txtConfNovoCod.Text;
                 SAT_Utils.VerificaCod_Ativacao(novo, conf);
                 int opcao = cmbOpcao.SelectedIndex + 1;
-                Executar(() => new TrocarCod().TrocarCodigoDeAtivacao(codAt, opcao, novo, conf));
+                Executar(() => new TrocarCod().TrocarCodigoDeAtivacao(txtCodAtivacao.Text, opcao, novo, conf));
             });
         }
 
@@ -306,9 +287,8 @@ namespace Ativação_SAT
             Tratar(() =>
             {
                 TesteFim teste = new TesteFim();
-                string codAt = txtCodAtivacao.Text;
                 string dados = teste.getXMLTeste(txtAssinatura.Text.Trim(), CNPJ(txtCNPJSW), CNPJ(txtCNPJContrib), txtIE.Text.Trim());
-                string resposta = Executar(() => teste.TesteFimAFim(codAt, dados), teste.formatTeste);
+                string resposta = Executar(() => teste.TesteFimAFim(txtCodAtivacao.Text, dados), teste.formatTeste);
                 SAT_Utils.Grava_arq(SAT_Utils.getMessageSAT64(5, resposta), "CFeTeste_");
             });
         }
@@ -318,8 +298,8 @@ namespace Ativação_SAT
             Tratar(() =>
             {
                 ConsultaSessao sessao = new ConsultaSessao();
-                string codAt = txtCodAtivacao.Text, numero = txtSessao.Text.Trim();
-                Executar(() => sessao.ConsultarNumeroSessao(codAt, numero), sessao.formatSessao);
+                string numero = txtSessao.Text.Trim();
+                Executar(() => sessao.ConsultarNumeroSessao(txtCodAtivacao.Text, numero), sessao.formatSessao);
             });
         }
     }
