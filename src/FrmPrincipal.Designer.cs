@@ -252,7 +252,7 @@ namespace Ativação_SAT
             this.tabCertificado.Location = new System.Drawing.Point(4, 22);
             this.tabCertificado.Name = "tabCertificado";
             this.tabCertificado.Size = new System.Drawing.Size(512, 684);
-            this.tabCertificado.Text = "Certificado ICP";
+            this.tabCertificado.Text = "Certificado";
             // 
             // tabAssociar
             // 

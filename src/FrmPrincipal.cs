@@ -266,8 +266,9 @@ namespace Ativação_SAT
         {
             Tratar(() =>
             {
-                string resposta = Executar(() => new ExtrairLog().ExtrairLogs(txtCodAtivacao.Text), r => "\n\n" + SAT_Utils.getMessageSAT64(5, r));
-                SAT_Utils.Grava_arq(SAT_Utils.getMessageSAT64(5, resposta), "LogSAT_");
+                string log = "";
+                Executar(() => new ExtrairLog().ExtrairLogs(txtCodAtivacao.Text), r => "\n\n" + (log = SAT_Utils.getMessageSAT64(5, r)));
+                SAT_Utils.Grava_arq(log, "LogSAT_");
             });
         }
 
