@@ -182,9 +182,12 @@ namespace Ativação_SAT
             {
                 config cfg = new config();
                 cfg.tipoInter = (configTipoInter)Enum.Parse(typeof(configTipoInter), cmbTipoInter.Text);
-                cfg.SSID = txtSSID.Text;
-                cfg.seg = cmbSeg.Text;
-                cfg.codigo = txtChaveWifi.Text;
+                if (cfg.tipoInter == configTipoInter.WIFI)
+                {
+                    cfg.SSID = txtSSID.Text;
+                    cfg.seg = cmbSeg.Text;
+                    cfg.codigo = txtChaveWifi.Text;
+                }
                 cfg.tipoLan = (configTipoLan)Enum.Parse(typeof(configTipoLan), cmbTipoLan.Text);
                 if (cfg.tipoLan == configTipoLan.IPFIX)
                 {
@@ -197,10 +200,13 @@ namespace Ativação_SAT
                 cfg.usuario = txtUsuario.Text;
                 cfg.senha = txtSenha.Text;
                 cfg.proxy = (configProxy)cmbProxy.SelectedIndex;
-                cfg.proxy_ip = txtProxyIP.Text;
-                cfg.proxy_porta = txtProxyPorta.Text;
-                cfg.proxy_user = txtProxyUsuario.Text;
-                cfg.proxy_senha = txtProxySenha.Text;
+                if (cfg.proxy != configProxy.Item0)
+                {
+                    cfg.proxy_ip = txtProxyIP.Text;
+                    cfg.proxy_porta = txtProxyPorta.Text;
+                    cfg.proxy_user = txtProxyUsuario.Text;
+                    cfg.proxy_senha = txtProxySenha.Text;
+                }
                 Config_Rede rede = new Config_Rede();
                 string xml = rede.encryptXML(cfg);
                 Executar(() => rede.ConfigurarInterfaceDeRede(txtCodAtivacao.Text, xml));

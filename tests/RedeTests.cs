@@ -130,8 +130,11 @@ namespace Ativação_SAT.Tests
         public void UtilsRede_ValidaELimpaEnderecos()
         {
             Assert.Equal("192.168.0.1", UtilsRede.ValidarIP(UtilsRede.formatIp(" 192,168,000,1 ")));
+            Assert.Equal("10.1.1.10", UtilsRede.ValidarIP(UtilsRede.formatIp("10.001.001.010")));
             Assert.Equal("IP inválido= 192.168.0.256", Assert.Throws<Exception>(() => UtilsRede.ValidarIP("192.168.0.256")).Message);
             Assert.Equal("192.168.1.30", UtilsRede.maskIp("192.168.001.300"));
+            Assert.Equal("192.168.15.20", UtilsRede.maskIp("192.168.015.020"));
+            Assert.Equal("10.0.0.", UtilsRede.maskIp("10.0.0."));
             Assert.Equal("25.168.1.2", UtilsRede.maskIp("256.168.1.2.5"));
             Assert.Equal("255.255.255.0", UtilsRede.maskIp("255.255.255.0", true));
             Assert.Equal("255.255.25.0", UtilsRede.maskIp("255.255.256.0", true));

@@ -42,7 +42,7 @@ namespace Ativação_SAT.SAT.Rede
         /// </summary>
         public static string formatIp(string ip)
         {
-            return Regex.Replace(Regex.Replace(ip.Replace("_", "").Replace(" ", "").Replace(",", "."), @"[.][0]{0,2}([1-9]{1,2})([.$])", ".$1$2"), @"[.][0]{0,3}([.$])", ".0$1");
+            return Regex.Replace(Regex.Replace(ip.Replace("_", "").Replace(" ", "").Replace(",", "."), @"[.][0]{0,2}([1-9][0-9]?)(?=[.]|$)", ".$1"), @"[.]([0]{1,3}(?=[.]|$)|(?=[.]))", ".0");
         }
         
         /// <summary>
@@ -76,8 +76,8 @@ namespace Ativação_SAT.SAT.Rede
             }
             str = Regex.Replace(str, @"[.]([0-2][0-9][0-9])[0-9]*", ".$1");
             str = Regex.Replace(str, @"^([0-2][0-9][0-9])[0-9]*", "$1");
-            str = Regex.Replace(str, @"[.][0]{0,2}([1-9]{1,2})([.$])", ".$1$2");
-            str = Regex.Replace(str, @"[.][0]{0,3}([.$])", ".0$1");
+            str = Regex.Replace(str, @"[.][0]{0,2}([1-9][0-9]?)(?=[.]|$)", ".$1");
+            str = Regex.Replace(str, @"[.]([0]{1,3}(?=[.]|$)|(?=[.]))", ".0");
             return str;
         }
 
