@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Xml;
 using System.Xml.Linq;
 using Ativação_SAT.SAT.Rede;
 using Xunit;
@@ -88,6 +90,23 @@ namespace Ativação_SAT.Tests
             Assert.Equal("senhaProxy", cfg.Element("proxy_senha").Value);
             ip.habilitado = 0;
             Assert.Equal("|", ip.XmlToString());
+        }
+
+        [Fact]
+        public void ConfigStruct_IpFixoSaiNumXmlQueOSATLe()
+        {
+            ConfigStruct.IPConfig ip = new ConfigStruct.IPConfig { Tipo = (int)ConfigStruct.TipoIPConfi.IPFIXO, DNS1 = "8.8.8.8", DNS2 = "" };
+            ip.ipSat.IPsat = "192.168.0.10";
+            ip.ipSat.Mascara = "255.255.255.0";
+            ip.ipSat.Gateway = "192.168.0.1";
+
+            byte[] xml = Encoding.UTF8.GetBytes(ip.XmlToString().TrimEnd('|'));
+            XElement cfg = XDocument.Load(XmlReader.Create(new MemoryStream(xml))).Root;
+
+            Assert.Equal("192.168.0.10", cfg.Element("lanIP").Value);
+            Assert.Equal("255.255.255.0", cfg.Element("lanMask").Value);
+            Assert.Equal("192.168.0.1", cfg.Element("lanGW").Value);
+            Assert.Equal("8.8.8.8", cfg.Element("lanDNS1").Value);
         }
 
         [Fact]

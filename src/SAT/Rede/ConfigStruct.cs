@@ -28,10 +28,9 @@ namespace Ativação_SAT.SAT.Rede
             /// </summary>
             public static Regex Tel = new Regex("^[0-9]{8,9}$");
             /// <summary>
-            /// Accepts 0-65535; the first branch also matches the empty string and up to four
-            /// digits with leading zeros.
+            /// Accepts 0-65535; the first branch also matches up to four digits with leading zeros.
             /// </summary>
-            public static Regex Porta = new Regex("^([0-9]{0,4}|[0-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]{1}|6553[0-5])$");
+            public static Regex Porta = new Regex("^([0-9]{1,4}|[0-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]{1}|6553[0-5])$");
             public static Regex WiFiSenha = new Regex("^.{8,}$");
             [System.Serializable]
             public class FalhaDeValidacao : System.Exception
@@ -46,9 +45,8 @@ namespace Ativação_SAT.SAT.Rede
 
             public static void ValidarString(string str, Regex rgx, string NomeDoCampo)
             {
-                // A null str makes IsMatch throw ArgumentNullException rather than
-                // FalhaDeValidacao.
-                if (!rgx.IsMatch(str))
+                // A null str is checked as the empty string.
+                if (!rgx.IsMatch(str ?? ""))
                 {
                     throw new FalhaDeValidacao("Parametro " + NomeDoCampo + " Invalido (\"" + str + "\").");
                 }
@@ -105,7 +103,7 @@ namespace Ativação_SAT.SAT.Rede
                     xml.Descendants().Where(e => string.IsNullOrEmpty(e.Value)).Remove();
                     // Each enabled config ends with "|" so several can be concatenated into one
                     // delimited string.
-                    return "<?xml version=\"1.0\" encoding=\"UTF - 8\"?>" + xml.ToString() + "|";
+                    return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml.ToString() + "|";
                 }
                 else {
                     return "|";
@@ -324,17 +322,17 @@ namespace Ativação_SAT.SAT.Rede
                     Validador.ValidarString(ipSat.Gateway, Validador.IP, "Gateway");
                     xdoc.Element("config").Add(
                     new XElement("lanIP", ipSat.IPsat),
-                    new XElement("lamMask", ipSat.Mascara),
-                    new XElement("lawGW", ipSat.Gateway)
+                    new XElement("lanMask", ipSat.Mascara),
+                    new XElement("lanGW", ipSat.Gateway)
                     );
                 }
-                // DNS entries may be empty; a null DNS throws from IsMatch instead.
+                // DNS entries may be empty or null.
                 Validador.ValidarString(DNS1, Validador.IPorNULL, "DNS1");
                 Validador.ValidarString(DNS2, Validador.IPorNULL, "DNS2");
 
                 xdoc.Element("config").Add(
-                    new XElement("lamDNS1", DNS1),
-                    new XElement("lamDNS2", DNS2),
+                    new XElement("lanDNS1", DNS1),
+                    new XElement("lanDNS2", DNS2),
                     new XElement("lamUsuario", Usuario),
                     new XElement("lamSenha", Senha)
                     );

@@ -61,7 +61,7 @@ namespace Ativação_SAT.SAT.Tools
                 }
             } catch
             {
-                throw new Exception();
+                throw;
             }
         }
 
