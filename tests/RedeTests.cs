@@ -93,23 +93,6 @@ namespace Ativação_SAT.Tests
         }
 
         [Fact]
-        public void ConfigStruct_IpFixoSaiNumXmlQueOSATLe()
-        {
-            ConfigStruct.IPConfig ip = new ConfigStruct.IPConfig { Tipo = (int)ConfigStruct.TipoIPConfi.IPFIXO, DNS1 = "8.8.8.8", DNS2 = "" };
-            ip.ipSat.IPsat = "192.168.0.10";
-            ip.ipSat.Mascara = "255.255.255.0";
-            ip.ipSat.Gateway = "192.168.0.1";
-
-            byte[] xml = Encoding.UTF8.GetBytes(ip.XmlToString().TrimEnd('|'));
-            XElement cfg = XDocument.Load(XmlReader.Create(new MemoryStream(xml))).Root;
-
-            Assert.Equal("192.168.0.10", cfg.Element("lanIP").Value);
-            Assert.Equal("255.255.255.0", cfg.Element("lanMask").Value);
-            Assert.Equal("192.168.0.1", cfg.Element("lanGW").Value);
-            Assert.Equal("8.8.8.8", cfg.Element("lanDNS1").Value);
-        }
-
-        [Fact]
         public void UtilsRede_SerializaERestauraAsConfiguracoes()
         {
             ConfigStruct.IPConfig ip = new ConfigStruct.IPConfig { Tipo = 1, Usuario = "u", Senha = "s", DNS1 = "8.8.8.8", DNS2 = "" };
@@ -128,6 +111,12 @@ namespace Ativação_SAT.Tests
             ConfigStruct.WiFi wifiLido = (ConfigStruct.WiFi)UtilsRede.DeserializeObject(UtilsRede.SerializeObject(wifi));
 
             Assert.Equal(ip.XmlToString(), ipLido.XmlToString());
+            byte[] xml = Encoding.UTF8.GetBytes(ipLido.XmlToString().TrimEnd('|'));
+            XElement cfg = XDocument.Load(XmlReader.Create(new MemoryStream(xml))).Root;
+            Assert.Equal("192.168.0.10", cfg.Element("lanIP").Value);
+            Assert.Equal("255.255.255.0", cfg.Element("lanMask").Value);
+            Assert.Equal("192.168.0.1", cfg.Element("lanGW").Value);
+            Assert.Equal("8.8.8.8", cfg.Element("lanDNS1").Value);
             Assert.Equal("192.168.0.10", ipLido.ipSat.IPsat);
             Assert.Equal("3128", ipLido.proxy.porta);
             Assert.Equal(wifi.XmlToString(), wifiLido.XmlToString());
