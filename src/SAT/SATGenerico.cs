@@ -65,8 +65,6 @@ namespace Ativação_SAT.SAT
             SAT = LoadLibrary(this.DLLname);
             if (SAT == IntPtr.Zero)
                 throw new System.DllNotFoundException("Não foi possivel carregar a " + this.DLLname);
-
-            IntPtr exitsFunction = GetProcAddress(SAT, "swedaHabilitarInterfaceUSBEthernet");
         }
 
         /*************************************************************
@@ -253,7 +251,7 @@ namespace Ativação_SAT.SAT
             return Marshal.PtrToStringAnsi(func(numeroSessao, codigoDeAtivacao, dadosConfiguracao));
         }
 
-        public override string AssociarAssinatura(int numeroSessao, string condigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs)
+        public override string AssociarAssinatura(int numeroSessao, string codigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs)
         {
             IntPtr functionAddr = GetProcAddress(SAT, "AssociarAssinatura");
 
@@ -263,7 +261,7 @@ namespace Ativação_SAT.SAT
 
             SATGenerico.SATDLLConector.AssociarAssinatura func =
                 HelperGetDelegateForFunctionPointer<SATGenerico.SATDLLConector.AssociarAssinatura>(functionAddr);
-            return Marshal.PtrToStringAnsi(func(numeroSessao, condigoDeAtivacao, CNPJvalue, assinaturaCNPJs));
+            return Marshal.PtrToStringAnsi(func(numeroSessao, codigoDeAtivacao, CNPJvalue, assinaturaCNPJs));
         }
 
         public override string AtualizarSoftwareSAT(int numeroSessao, string codigoDeAtivacao)

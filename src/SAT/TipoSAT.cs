@@ -25,7 +25,7 @@ namespace Ativação_SAT.SAT
 
         public abstract string ConfigurarInterfaceDeRede(int numeroSessao, string codigoDeAtivacao, string dadosConfiguracao);
 
-        public abstract string AssociarAssinatura(int numeroSessao, string condigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs);
+        public abstract string AssociarAssinatura(int numeroSessao, string codigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs);
 
         public abstract string AtualizarSoftwareSAT(int numeroSessao, string codigoDeAtivacao);
 
