@@ -13,11 +13,7 @@ namespace Ativação_SAT.SAT.Rede
             {
                 SerializerClassXML sxml = new SerializerClassXML();
 
-                config config = new config();
-
-                config = cfg;
-
-                sxml.SerializeToXmlFile<config>(config, "configRede.xml");
+                sxml.SerializeToXmlFile<config>(cfg, "configRede.xml");
                 return FileIO.LerArqTxt("configRede.xml");
             }
             catch (Exception e)
@@ -39,7 +35,7 @@ namespace Ativação_SAT.SAT.Rede
                     throw new Exception("O arquivo de configuração não existe, o arquivo foi excluído ou você ainda não fez nenhuma configuração." +
                         "\nEssa função só irá funcionar depois da primeira configuração.");
                 }
-                cfg = (config)xml.DesserializeXML<config>(cfg, "configRede.xml");
+                cfg = xml.DesserializeXML<config>(cfg, "configRede.xml");
 
                 return cfg;
             }
