@@ -81,8 +81,7 @@ namespace Ativação_SAT
         public static string Base64ToString(string base64)
         {
             byte[] b = Convert.FromBase64String(base64);
-            base64 = Encoding.UTF8.GetString(b);
-            return base64;
+            return Encoding.UTF8.GetString(b);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Ativação_SAT
             {
                 str = str + ".";
             }
-            return str = str + ": ";
+            return str + ": ";
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Ativação_SAT
                 // minus the remainder. Example: remainder 3 gives 8, kept as char code 56.
                 for (k = 11; k >= 0; k--)
                 {
-                    int num = (int)(cnpj[k] - 48);
+                    int num = cnpj[k] - 48;
                     soma += (num * peso);
 
                     peso = peso + 1;
@@ -159,7 +159,7 @@ namespace Ativação_SAT
                 // Digit 14 uses characters 0–12, taking character 12 as given.
                 for (k = 12; k >= 0; k--)
                 {
-                    int num = (int)(cnpj[k] - 48);
+                    int num = cnpj[k] - 48;
                     soma = soma + (num * peso);
                     peso = peso + 1;
                     if (peso == 10)
@@ -179,7 +179,7 @@ namespace Ativação_SAT
                     dig14 = ((11 - resultado) + 48);
                 }
 
-                if ((dig13 == (int)cnpj[12]) && (dig14 == (int)cnpj[13]))
+                if ((dig13 == cnpj[12]) && (dig14 == cnpj[13]))
                 {
                     return;
                 }
