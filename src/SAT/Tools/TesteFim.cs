@@ -35,8 +35,8 @@ namespace Ativação_SAT.SAT.Tools
                     // Converts the text to UTF-8 bytes and reads them back as ANSI. When the
                     // string is later marshalled as ANSI, the DLL then receives UTF-8 bytes.
                     byte[] bytes = System.Text.Encoding.Default.GetBytes(content);
-                    byte[] isoBytesEncoded = System.Text.Encoding.Convert(System.Text.Encoding.Default, Encoding.UTF8, bytes);
-                    return System.Text.Encoding.Default.GetString(isoBytesEncoded);
+                    byte[] utf8Bytes = System.Text.Encoding.Convert(System.Text.Encoding.Default, Encoding.UTF8, bytes);
+                    return System.Text.Encoding.Default.GetString(utf8Bytes);
                 }
             }
         }
@@ -44,24 +44,18 @@ namespace Ativação_SAT.SAT.Tools
         public string formatTeste(string ret)
         {
             string str_format = "";
-            try
+            // Only reply code "09000" is formatted; any other code gives "". Field 5 is Base64
+            // XML, field 6 a timestamp, and fields 7 and 8 are shown raw.
+            if (SAT_Utils.Sep_Delimitador('|', 1, ret) == "09000")
             {
-                // Only reply code "09000" is formatted; any other code gives "". Field 5 is Base64
-                // XML, field 6 a timestamp, and fields 7 and 8 are shown raw.
-                if (SAT_Utils.Sep_Delimitador('|', 1, ret) == "09000")
-                {
-                    string xml = SAT_Utils.getMessageSAT64(5, ret.ToString());
-                    str_format += "\n\n\n" + Utils.spaceWhiteEnd("TimeStamp") + Utils.formatDataHoraSAT(SAT_Utils.Sep_Delimitador('|', 6, ret));
-                    str_format += "\n\n" + Utils.spaceWhiteEnd("N° DOC") + SAT_Utils.Sep_Delimitador('|', 7, ret);
-                    str_format += "\n\n" + Utils.spaceWhiteEnd("Chave Consulta") + SAT_Utils.Sep_Delimitador('|', 8, ret);
-                    str_format += "\n\n" + Utils.spaceWhiteEnd("XML retorno") + "\n" + xml;
-                    return str_format;
-                } else {
-                    return "";
-                }
-            } catch
-            {
-                throw;
+                string xml = SAT_Utils.getMessageSAT64(5, ret);
+                str_format += "\n\n\n" + Utils.spaceWhiteEnd("TimeStamp") + Utils.formatDataHoraSAT(SAT_Utils.Sep_Delimitador('|', 6, ret));
+                str_format += "\n\n" + Utils.spaceWhiteEnd("N° DOC") + SAT_Utils.Sep_Delimitador('|', 7, ret);
+                str_format += "\n\n" + Utils.spaceWhiteEnd("Chave Consulta") + SAT_Utils.Sep_Delimitador('|', 8, ret);
+                str_format += "\n\n" + Utils.spaceWhiteEnd("XML retorno") + "\n" + xml;
+                return str_format;
+            } else {
+                return "";
             }
         }
 
