@@ -39,10 +39,10 @@ namespace Ativação_SAT
                 // Lets the form repaint before the device call, which blocks the UI thread.
                 Application.DoEvents();
                 T var_ret = funcSAT.Invoke();
-                var pos = FormatRet_SAT(ParseRespSAT(Convert.ToString(var_ret)));
+                var resumo = FormatRet_SAT(ParseRespSAT(Convert.ToString(var_ret)));
                 // A non-empty field 4 is shown to the user in a message box before returning.
                 VerificaRet(SAT_Utils.getMessageSefaz(Convert.ToString(var_ret)));
-                return pos + "@" + var_ret.ToString();
+                return resumo + "@" + var_ret.ToString();
             }
             catch (Exception e)
             {
